@@ -3,14 +3,15 @@ using System.Collections;
 
 public class CallingMapMathodAtTriggerenter : MonoBehaviour {
 	
-	public MapGenerator mp1;
+	public RandamMapGenerator mp1;
+	public int myMapID;
     public CurvedControls curveController;
 	
 	void Start () {
 		ListCount = 0;
 		tempTrasform = Vector3.zero;
 		
-		mp1 = GameObject.Find("MapGenerator").GetComponent("MapGenerator") as MapGenerator;
+		mp1 = GameObject.Find("MapGenerator").GetComponent("RandamMapGenerator") as RandamMapGenerator;
 		
 		// Only the train-end trigger records start positions. StartPositionOfTrains needs at least
 		// as many entries as myListOfTrains, because indexing does not add entries.
@@ -27,7 +28,7 @@ public class CallingMapMathodAtTriggerenter : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider col) {
 		if (col.gameObject.name == "MymanCube") {
-	    mp1.generateNextMepAtEndOfAllMap();
+	    mp1.generateNextMepAtEndOfAllMap(myMapID);
 			
 		// Adds 0.3 while speed is at most 10, so speed can finish just above 10; for example, 9.9
 		// becomes 10.2.

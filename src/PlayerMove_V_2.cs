@@ -148,6 +148,7 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		isHighScoreCreated = false;
 		highScoreScene.SetActive(false);
 		highScoreSceneScript.enabled = true;
+		PlayerAniMationScript.enabled = false;
 		
 		
 		jump_LeftLane_Counter = 0;
@@ -192,6 +193,7 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		
 		// Starts the self-rescheduling score tick; each call re-invokes itself, so this one call
 		// keeps scoring for the rest of the run.
+		CancelInvoke("ScoreUpdationAtEveryHalfSecond");
 		Invoke("ScoreUpdationAtEveryHalfSecond",0.4f);
 		// Death checks stay off for two seconds so the runner cannot die while still getting up to
 		// speed at the start.
