@@ -22,7 +22,8 @@ public class Scene {
 	public GameOverPlayerAnimation gameOverAnimation;
 	public HelpHand helpHand;
 	public CallingMapMathodAtTriggerenter trainEnd;
-	public readonly List<GameObject> maps = new List<GameObject>(), trains = new List<GameObject>();
+	public readonly List<GameObject> maps = new List<GameObject>(), trains = new List<GameObject>(), triggerCoins = new List<GameObject>(), coins = new List<GameObject>();
+	public GameObject car, crane;
 	readonly Dictionary<string, Transform> screens = new Dictionary<string, Transform>();
 	readonly Dictionary<string, Transform> cameraAt = new Dictionary<string, Transform>();
 	readonly List<Collider> buttons = new List<Collider>();
@@ -456,13 +457,14 @@ public class Scene {
 			mapGenerator.myListOfMaps.Add(map);
 			Transform t = map.transform;
 			Solid("Floor", t, new Vector3(0, -0.5f, 50), new Vector3(3, 1, 100));
-			List<GameObject> coins = (List<GameObject>)typeof(RandamMapGenerator).GetField("Coin_List_map" + (i + 1)).GetValue(mapGenerator);
+			List<GameObject> mapCoins = (List<GameObject>)typeof(RandamMapGenerator).GetField("Coin_List_map" + (i + 1)).GetValue(mapGenerator);
 			List<Vector3> positions = (List<Vector3>)typeof(RandamMapGenerator).GetField("Coin_List_Positions_map" + (i + 1)).GetValue(mapGenerator);
 			for (int k = 0; k < CoinsPerMap; k++) {
 				GameObject coin = Shown("Coin", t, new Vector3(MiddleLane, 0.3f, 95 - 10 * k));
 				allScripts.Add(coin.AddComponent<CoinBehaviour_FakeCollider>());
-				coins.Add(coin);
+				mapCoins.Add(coin);
 				positions.Add(Vector3.zero);
+				coins.Add(coin);
 			}
 			Solid("JumpBar", t, new Vector3(LeftLane, 0.15f, 60), new Vector3(0.6f, 0.3f, 0.3f));
 			Solid("SweepBar", t, new Vector3(LeftLane, 0.85f, 30), new Vector3(0.6f, 1.3f, 0.3f));
@@ -470,7 +472,8 @@ public class Scene {
 			if (i == 0) {
 				block.AddComponent<Rigidbody>();
 				block.AddComponent<ColliderManager>();
-				Shown("CraneHook", t, new Vector3(2.2f, 3, 50)).AddComponent<CraneHookMovements>().HangingCurve = Curve(-15, 15, 2);
+				crane = Shown("CraneHook", t, new Vector3(2.2f, 3, 50));
+				crane.AddComponent<CraneHookMovements>().HangingCurve = Curve(-15, 15, 2);
 			}
 			if (i == 1 || i == 5) {
 				GameObject pickup = Shown(i == 1 ? "Power2xPickup" : "Power2xPickupCopy", t, new Vector3(MiddleLane, 0.3f, 50));
@@ -480,8 +483,8 @@ public class Scene {
 					power.playerPosition = runner.transform;
 					power.powerManagerScriptAccessObject = powers;
 					powers.Power2xMultiplierObject = pickup;
-					Solid("Coin_Cube", t, new Vector3(MiddleLane, 0.3f, 40), new Vector3(0.4f, 0.4f, 0.4f), true);
-					Solid("Coin_Cube", t, new Vector3(MiddleLane, 0.3f, 30), new Vector3(0.4f, 0.4f, 0.4f), true);
+					triggerCoins.Add(Solid("Coin_Cube", t, new Vector3(MiddleLane, 0.3f, 40), new Vector3(0.4f, 0.4f, 0.4f), true));
+					triggerCoins.Add(Solid("Coin_Cube", t, new Vector3(MiddleLane, 0.3f, 30), new Vector3(0.4f, 0.4f, 0.4f), true));
 				}
 				else {
 					FakeCollider2xMultiplierPowerCopy power = pickup.AddComponent<FakeCollider2xMultiplierPowerCopy>();
@@ -491,7 +494,7 @@ public class Scene {
 				}
 			}
 			if (i == 10) {
-				GameObject car = Solid("Car", t, new Vector3(RightLane, 0.5f, 80), new Vector3(0.6f, 1, 1.5f));
+				car = Solid("Car", t, new Vector3(RightLane, 0.5f, 80), new Vector3(0.6f, 1, 1.5f));
 				car.AddComponent<Rigidbody>();
 				allScripts.Add(car.AddComponent<CarBehaviour>());
 			}
