@@ -29,7 +29,8 @@ namespace UnityEngine {
 			public MonoBehaviour owner;
 			public string method;
 			public IEnumerator routine;
-			public float due, repeat;
+			public double due;
+			public float repeat;
 			public long order;
 		}
 
@@ -136,7 +137,7 @@ namespace UnityEngine {
 
 		internal static void AddInvoke(MonoBehaviour owner, string method, float delay, float repeat) {
 			if (Method(owner.GetType(), method) == null) Console.WriteLine("error: " + owner.GetType().Name + " has no method " + method);
-			timers.Add(new Timer { owner = owner, method = method, due = Time.time + delay, repeat = repeat, order = timerCount++ });
+			timers.Add(new Timer { owner = owner, method = method, due = Time.now + delay, repeat = repeat, order = timerCount++ });
 		}
 
 		internal static void CancelInvokes(MonoBehaviour owner, string method) {
@@ -153,7 +154,7 @@ namespace UnityEngine {
 				return;
 			}
 			WaitForSeconds wait = routine.Current as WaitForSeconds;
-			timers.Add(new Timer { owner = owner, routine = routine, due = Time.time + (wait != null ? wait.seconds : 0), order = timerCount++ });
+			timers.Add(new Timer { owner = owner, routine = routine, due = Time.now + (wait != null ? wait.seconds : 0), order = timerCount++ });
 		}
 
 		/// <summary>Runs, in time order, what was due by now and set before this pass began.</summary>
@@ -162,7 +163,7 @@ namespace UnityEngine {
 			while (true) {
 				Timer next = null;
 				foreach (Timer t in timers) {
-					if (t.due <= Time.time && t.order < before && (next == null || t.due < next.due || (t.due == next.due && t.order < next.order))) next = t;
+					if (t.due <= Time.now && t.order < before && (next == null || t.due < next.due || (t.due == next.due && t.order < next.order))) next = t;
 				}
 				if (next == null) return;
 				timers.Remove(next);

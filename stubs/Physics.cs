@@ -21,11 +21,12 @@ namespace UnityEngine {
 			return true;
 		}
 
-		public Box Moved(int axis, float distance) {
-			Box moved = this;
-			moved.min[axis] += distance;
-			moved.max[axis] += distance;
-			return moved;
+		/// <summary>The space the box passes through when it moves that far along the axis.</summary>
+		public Box Swept(int axis, float distance) {
+			Box swept = this;
+			if (distance > 0) swept.max[axis] += distance;
+			else swept.min[axis] += distance;
+			return swept;
 		}
 
 		/// <summary>The distance along the ray to the box, or -1 when the ray misses it.</summary>
@@ -102,7 +103,7 @@ namespace UnityEngine {
 				foreach (Collider other in Engine.colliders) {
 					if (other == this || other.isTrigger || !other.gameObject.activeInHierarchy) continue;
 					Box solid = other.Bounds();
-					if (box.Overlaps(solid) || !box.Moved(axis, distance).Overlaps(solid)) continue;
+					if (box.Overlaps(solid) || !box.Swept(axis, distance).Overlaps(solid)) continue;
 					distance = distance > 0 ? solid.min[axis] - box.max[axis] : solid.max[axis] - box.min[axis];
 					touched.Add(other);
 					if (axis == 1 && motion.y < 0) below = true;

@@ -6,18 +6,20 @@ using System.IO;
 
 namespace UnityEngine {
 
+	/// <summary>Game time, kept in double so that the near-zero steps of a pause still add up.</summary>
 	public static class Time {
-		public static float time { get; private set; }
+		internal static double now;
+		public static float time { get { return (float)now; } }
 		public static float deltaTime { get; private set; }
 		public static float timeScale = 1;
 
 		internal static void Advance(float realSeconds) {
 			deltaTime = realSeconds * timeScale;
-			time += deltaTime;
+			now += deltaTime;
 		}
 
 		internal static void Reset() {
-			time = 0;
+			now = 0;
 			deltaTime = 0;
 			timeScale = 1;
 		}

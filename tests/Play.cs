@@ -12,6 +12,7 @@ public static class Play {
 	/// <summary>A new start; with a settings file from before, what it saved is kept.</summary>
 	public static Scene Start(string prefsPath = null) {
 		PlayerMove_V_2.isFirstRun = true;
+		PlayerMove_V_2.moveDirection = Vector3.zero;
 		PauseTime_GUI.PlayerNumber = 1;
 		PauseTime_GUI.currentSelectedPlayer = 1;
 		PauseTime_GUI.isSoundOn = true;

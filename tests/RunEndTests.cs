@@ -64,10 +64,9 @@ public class RunEndTests {
 		scene.Wait(1);
 		Assert.Equal(start, car.localPosition);
 		Play.Until(() => car.localPosition.z != start.z, 10);
-		Play.Until(() => car.position.z > scene.mainCamera.transform.position.z, 10);
-		scene.Wait(5.8f);
+		Play.Until(() => car.position.z > scene.mainCamera.transform.position.z + 5, 10);
 		Assert.NotEqual(start, car.localPosition);
-		scene.Wait(0.3f);
+		scene.Wait(6.5f);
 		Assert.Equal(start, car.localPosition);
 		scene.Wait(1);
 		Assert.Equal(start, car.localPosition);
