@@ -25,7 +25,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public enum KeyCode { None, Escape }
+	public enum KeyCode { Escape }
 
 	/// <summary>The host presses and releases the pointer and keys between frames.</summary>
 	public static class Input {
@@ -121,8 +121,6 @@ namespace UnityEngine {
 
 	[AttributeUsage(AttributeTargets.Field)]
 	public class RangeAttribute : Attribute {
-		public readonly float min, max;
-
-		public RangeAttribute(float min, float max) { this.min = min; this.max = max; }
+		public RangeAttribute(float min, float max) { }
 	}
 }

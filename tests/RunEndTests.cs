@@ -59,17 +59,16 @@ public class RunEndTests {
 	public void ACarMovesOnlyWhileVisibleAndGoesBackSixSecondsAfterLeavingView() {
 		Scene scene = Play.Run();
 		Transform car = scene.car.transform;
-		scene.car.transform.parent.position = new Vector3(0, 0, scene.Runner().position.z - 140);
 		Vector3 start = car.localPosition;
+		car.position = new Vector3(Scene.RightLane, 0.5f, scene.Runner().position.z - 60);
+		Vector3 placed = car.localPosition;
 		scene.Wait(1);
-		Assert.Equal(start, car.localPosition);
-		Play.Until(() => car.localPosition.z != start.z, 10);
+		Assert.Equal(placed, car.localPosition);
+		Play.Until(() => car.localPosition.z != placed.z, 10);
 		Play.Until(() => car.position.z > scene.mainCamera.transform.position.z + 5, 10);
-		Assert.NotEqual(start, car.localPosition);
-		scene.Wait(6.5f);
-		Assert.Equal(start, car.localPosition);
-		scene.Wait(1);
-		Assert.Equal(start, car.localPosition);
+		float left = Time.time;
+		Play.Until(() => car.localPosition.z == start.z, 8);
+		Assert.InRange(Time.time - left, 5, 6.5f);
 	}
 
 	[Fact]

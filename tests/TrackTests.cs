@@ -61,7 +61,7 @@ public class TrackTests {
 	public void ATriggerCoinIsCountedByTheTriggerScript() {
 		Scene scene = Play.Run();
 		GameObject coin = scene.triggerCoins[0];
-		scene.maps[1].transform.position = new Vector3(0, 0, scene.Runner().position.z - 2 - coin.transform.localPosition.z);
+		coin.transform.position = new Vector3(Scene.MiddleLane, 0.3f, scene.Runner().position.z - 2);
 		scene.Wait(0.6f);
 		Assert.False(coin.activeSelf);
 		Assert.Equal(1, CoinTriggerDetectionWithPlayer.CoinCollectedCounter);
@@ -73,7 +73,7 @@ public class TrackTests {
 		Scene scene = Play.Run();
 		Play.Until(() => CoinBehaviour_FakeCollider.coinCounter == 1);
 		float z = scene.Runner().position.z;
-		GameObject[] coins = scene.coins.Where(c => c.activeSelf && c.transform.position.x < 1 && c.transform.position.z < z - 8).OrderByDescending(c => c.transform.position.z).Take(2).ToArray();
+		GameObject[] coins = scene.coins.Where(c => c.activeSelf && c.transform.position.x > -1 && c.transform.position.x < 1 && c.transform.position.z < z - 8).OrderByDescending(c => c.transform.position.z).Take(2).ToArray();
 		coins[0].transform.position += new Vector3(1.2f, 0, 0);
 		float passed = coins[0].transform.position.z - 1;
 		Play.Until(() => scene.Runner().position.z < passed);
