@@ -10,6 +10,7 @@ public class Scene {
 	static readonly string[] ScreenNames = { "GamePlay", "Main", "Pause", "Setting", "Me", "Shop", "GameOver", "Mission", "Help" };
 	static readonly string[] PowerNames = { "Magnet", "SurfBoard", "SuperShoes", "CapCopter", "Power2x" };
 	static readonly string[] UpgradeNames = { "CAPCOPTER", "MAGNET", "SUPERSHOES", "SURFBOARD", "DOUBLERUN" };
+	static readonly string[] UpgradeFields = { "CapCopter", "Magnet", "SuperShoes", "SurfBoard", "DoubleRun" };
 
 	public PauseTime_GUI gui;
 	public PlayerMove_V_2 player;
@@ -199,7 +200,7 @@ public class Scene {
 		gui = guiObject.AddComponent<PauseTime_GUI>();
 		TapToStart tapToStart = new GameObject("TapToStart").AddComponent<TapToStart>();
 
-		BuildScreens(runner, runnerMaterial, foot, coinTrigger);
+		BuildScreens(coinTrigger);
 
 		GameObject figure = Shown("GameOverPlayer", null, new Vector3(97.70227f, -0.5695245f, 54.0701f));
 		Animation figureAnimation = figure.AddComponent<Animation>();
@@ -314,7 +315,7 @@ public class Scene {
 		player.TotalCoinTextAtShopScreen = gui.TotalCoinAvailableAtShopScreen;
 	}
 
-	void BuildScreens(GameObject runner, Material runnerMaterial, AudioSource foot, CoinTriggerDetectionWithPlayer coinTrigger) {
+	void BuildScreens(CoinTriggerDetectionWithPlayer coinTrigger) {
 		Transform play = screens["GamePlay"];
 		gui.PauseButton = Button("PauseButton", play, 3.8f, 2.4f);
 		player.ScoreCounterText = Text("Score", play, -3, 2.4f, "0");
@@ -407,10 +408,9 @@ public class Scene {
 			TextMesh price = Text("Price_" + UpgradeNames[row], buy.transform, 0, 0);
 			List<GameObject> bars = new List<GameObject>();
 			for (int i = 0; i < 4; i++) bars.Add(Shown("Bar", tab, new Vector3(-1.5f + 0.6f * i, y, 0), false));
-			string[] fields = { "CapCopter", "Magnet", "SuperShoes", "SurfBoard", "DoubleRun" };
-			typeof(PauseTime_GUI).GetField("BuyButtonOf" + fields[row]).SetValue(gui, buy);
-			typeof(PauseTime_GUI).GetField("buyValueTextOf" + fields[row]).SetValue(gui, price);
-			typeof(PauseTime_GUI).GetField("List_Of_" + fields[row] + "_Upgradebar").SetValue(gui, bars);
+			typeof(PauseTime_GUI).GetField("BuyButtonOf" + UpgradeFields[row]).SetValue(gui, buy);
+			typeof(PauseTime_GUI).GetField("buyValueTextOf" + UpgradeFields[row]).SetValue(gui, price);
+			typeof(PauseTime_GUI).GetField("List_Of_" + UpgradeFields[row] + "_Upgradebar").SetValue(gui, bars);
 		}
 		gui.UpgradeTabObjects.SetActive(false);
 		gui.StoreTabObjects = Make("StoreTab", shop, Vector3.zero);
