@@ -143,6 +143,11 @@ public class Scene {
 		return mesh;
 	}
 
+	static GameObject Hidden(TextMesh text) {
+		text.gameObject.SetActive(false);
+		return text.gameObject;
+	}
+
 	static AnimationClip Clip(string name) { return new AnimationClip { name = name }; }
 	static AudioClip Sound(string name) { return new AudioClip { name = name }; }
 
@@ -337,9 +342,7 @@ public class Scene {
 		FingerMoveAtFirstScene finger = Shown("Finger", main, new Vector3(1.5f, -0.8f, 0)).AddComponent<FingerMoveAtFirstScene>();
 		finger.UpDownLeftRight = Curve(0, 0.3f, 1);
 		finger.directionCount = 3;
-		GameObject progressBar = Make("ProgressBar", main, new Vector3(0, -2.6f, 0));
-		gui.ProgerssBarObjects = progressBar;
-		gui.ProgerssBarPivot = Make("ProgressBarPivot", progressBar.transform, Vector3.zero).transform;
+		gui.ProgerssBarPivot = Make("ProgressBarPivot", main, new Vector3(0, -2.6f, 0)).transform;
 
 		// The store logos and their pop-ups go with the menu camera, so they are there on every screen.
 		Transform camera = menuCamera.transform;
@@ -359,9 +362,9 @@ public class Scene {
 		gui.Mission_1_P_Text = Text("Mission1", pause, -2.5f, 2.4f);
 		gui.Mission_2_P_Text = Text("Mission2", pause, -2.5f, 1.9f);
 		gui.Mission_3_P_Text = Text("Mission3", pause, -2.5f, 1.4f);
-		gui.Mission_1_P_Compltion_indicatior = Shown("Mission1Done", pause, new Vector3(-4.2f, 2.4f, 0), false);
-		gui.Mission_2_P_Compltion_indicatior = Shown("Mission2Done", pause, new Vector3(-4.2f, 1.9f, 0), false);
-		gui.Mission_3_P_Compltion_indicatior = Shown("Mission3Done", pause, new Vector3(-4.2f, 1.4f, 0), false);
+		gui.Mission_1_P_Compltion_indicatior = Hidden(Text("Mission1Done", pause, -4.2f, 2.4f, "done"));
+		gui.Mission_2_P_Compltion_indicatior = Hidden(Text("Mission2Done", pause, -4.2f, 1.9f, "done"));
+		gui.Mission_3_P_Compltion_indicatior = Hidden(Text("Mission3Done", pause, -4.2f, 1.4f, "done"));
 		gui.Mission_NextReward_P_Text = Text("NextReward", pause, 2.5f, 2.4f);
 		gui.AllMissionCompletedAtPauseScreenGameObject = Shown("MissionPanel", pause, new Vector3(2.5f, 1.9f, 0));
 
@@ -403,11 +406,10 @@ public class Scene {
 		for (int row = 0; row < UpgradeNames.Length; row++) {
 			float y = 0.9f - 0.6f * row;
 			Transform tab = gui.UpgradeTabObjects.transform;
-			Text("Upgrade", tab, -3.5f, y, UpgradeNames[row]);
 			GameObject buy = Button("Buy_" + UpgradeNames[row], tab, 3, y);
 			TextMesh price = Text("Price_" + UpgradeNames[row], buy.transform, 0, 0);
 			List<GameObject> bars = new List<GameObject>();
-			for (int i = 0; i < 4; i++) bars.Add(Shown("Bar", tab, new Vector3(-1.5f + 0.6f * i, y, 0), false));
+			for (int i = 0; i < 4; i++) bars.Add(Hidden(Text("Bar_" + UpgradeNames[row], tab, -1.5f + 0.6f * i, y, "lit")));
 			typeof(PauseTime_GUI).GetField("BuyButtonOf" + UpgradeFields[row]).SetValue(gui, buy);
 			typeof(PauseTime_GUI).GetField("buyValueTextOf" + UpgradeFields[row]).SetValue(gui, price);
 			typeof(PauseTime_GUI).GetField("List_Of_" + UpgradeFields[row] + "_Upgradebar").SetValue(gui, bars);
@@ -421,9 +423,9 @@ public class Scene {
 		gui.Mission_1_Text = Text("Mission1", mission, -1, 1.6f);
 		gui.Mission_2_Text = Text("Mission2", mission, -1, 1.0f);
 		gui.Mission_3_Text = Text("Mission3", mission, -1, 0.4f);
-		gui.Mission_1_Compltion_indicatior = Shown("Mission1Done", mission, new Vector3(-4, 1.6f, 0), false);
-		gui.Mission_2_Compltion_indicatior = Shown("Mission2Done", mission, new Vector3(-4, 1.0f, 0), false);
-		gui.Mission_3_Compltion_indicatior = Shown("Mission3Done", mission, new Vector3(-4, 0.4f, 0), false);
+		gui.Mission_1_Compltion_indicatior = Hidden(Text("Mission1Done", mission, -4, 1.6f, "done"));
+		gui.Mission_2_Compltion_indicatior = Hidden(Text("Mission2Done", mission, -4, 1.0f, "done"));
+		gui.Mission_3_Compltion_indicatior = Hidden(Text("Mission3Done", mission, -4, 0.4f, "done"));
 		gui.Mission_NextReward_Text = Text("NextReward", mission, 2.5f, 2.2f);
 		gui.MissionSetNumberIndicatorText = Text("MissionSet", mission, 0, 2.2f);
 		gui.AllMissionCompletedGameObject = Shown("MissionPanel", mission, new Vector3(2.5f, -1, 0));
