@@ -5,13 +5,13 @@ using System;
 namespace UnityEngine {
 
 	public class Camera : Behaviour {
-		public float fieldOfView = 60;
+		const float FieldOfView = 60;
 		public float farClipPlane = 1000;
 
 		/// <summary>Cameras of higher depth are in front: the pointer reaches their colliders first.</summary>
 		public float depth;
 
-		float HalfHeight { get { return (float)Math.Tan(fieldOfView * Math.PI / 360); } }
+		float HalfHeight { get { return (float)Math.Tan(FieldOfView * Math.PI / 360); } }
 		float Aspect { get { return (float)Screen.width / Screen.height; } }
 
 		public Ray ScreenPointToRay(Vector3 position) {

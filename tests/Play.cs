@@ -25,8 +25,7 @@ public static class Play {
 	}
 
 	public static string NewPrefsPath() {
-		string path = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
-		return path;
+		return Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
 	}
 
 	/// <summary>Starts a run and waits for the two-second grace before death checks to pass.</summary>
