@@ -136,8 +136,8 @@ public class Scene {
 		return o;
 	}
 
-	TextMesh LabelledButton(string name, Transform parent, float x, float y, string text) {
-		TextMesh mesh = Button(name, parent, x, y).AddComponent<TextMesh>();
+	TextMesh LabelledButton(string name, Transform parent, float x, float y, string text, float z = 0) {
+		TextMesh mesh = Button(name, parent, x, y, z).AddComponent<TextMesh>();
 		mesh.text = text;
 		texts.Add(mesh);
 		return mesh;
@@ -384,7 +384,8 @@ public class Scene {
 			gui.PlayerNameList.Add("Runner " + i);
 			gui.AllPlayerTexturesList.Add(new Texture { name = "skin_" + i });
 			if (i > 1) {
-				gui.PlayerListByeValueButton.Add(LabelledButton("BuyPlayer_" + i, me, 0, -1.4f, "" + prices[i - 2]).gameObject);
+				// Over the select button, nearer the menu camera: it takes the taps there until bought.
+				gui.PlayerListByeValueButton.Add(LabelledButton("BuyPlayer_" + i, me, 0, -0.6f, "" + prices[i - 2], -0.2f).gameObject);
 			}
 		}
 		foreach (GameObject buy in gui.PlayerListByeValueButton) buy.SetActive(false);

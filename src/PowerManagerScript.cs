@@ -16,6 +16,7 @@ public class PowerManagerScript : MonoBehaviour {
 	public GameObject Power2xMultiplierObjectCOPY;
 	
 	private int intPrefsVal;
+	private int added2xMultiplier;
 	
 	void Start () {
 		// A reset calls Start again, so the powers of the run before end here.
@@ -84,7 +85,8 @@ public class PowerManagerScript : MonoBehaviour {
 			// Taken while already on, the score is not doubled again.
 			if(!PlayerMove_V_2.is2xMultiplierOn) {
 				PlayerMove_V_2.is2xMultiplierOn = true;
-				PlayerMove_V_2.ScoreMultiplierVariable2x *= 2;
+				added2xMultiplier = PlayerMove_V_2.ScoreMultiplierVariable2x;
+				PlayerMove_V_2.ScoreMultiplierVariable2x += added2xMultiplier;
 			}
 			PlayerMove_V_2.ScoreMultiplier_Collected_Counter++;
 			CancelInvoke("end2xMultiplierPower");
@@ -111,6 +113,7 @@ public class PowerManagerScript : MonoBehaviour {
 	
 	void end2xMultiplierPower () {
 		PlayerMove_V_2.is2xMultiplierOn = false;
-		PlayerMove_V_2.ScoreMultiplierVariable2x /= 2;
+		// Takes back only what the start added, so a raise from the missions meanwhile stays.
+		PlayerMove_V_2.ScoreMultiplierVariable2x -= added2xMultiplier;
 	}
 }

@@ -33,6 +33,20 @@ public class PowerTests {
 	}
 
 	[Fact]
+	public void TheEndOf2xKeepsTheRaiseThatTheMissionsGaveMeanwhile() {
+		Scene scene = Play.Run();
+		Ahead(scene, scene.powers.Power2xMultiplierObject, 8);
+		Play.Until(() => PlayerMove_V_2.is2xMultiplierOn, 5);
+		for (int i = 1; i <= 3; i++) Prefs.SetInt("Mission_" + i + "_Completion", 1);
+		scene.Tap("PauseButton");
+		Assert.Equal(3, PlayerMove_V_2.ScoreMultiplierVariable2x);
+		scene.Wait(0.7f);
+		scene.Tap("ResumeButton");
+		Play.Until(() => !PlayerMove_V_2.is2xMultiplierOn, 60);
+		Assert.Equal(2, PlayerMove_V_2.ScoreMultiplierVariable2x);
+	}
+
+	[Fact]
 	public void TheSelectedPowersPickupTurnsItOnAndShowsTheNextAhead() {
 		Scene scene = Play.Run();
 		GameObject magnet = scene.specialObjects.SpecialPowerObjects[0], surf = scene.specialObjects.SpecialPowerObjects[1];

@@ -116,9 +116,10 @@ public class ScreenTests {
 		Assert.True(scene.gui.PlayerListByeValueButton[0].activeSelf);
 		Assert.Equal("select", scene.gui.isPlayerSelectedText.text);
 
-		scene.Tap("BuyPlayer_2");
+		scene.Tap("SelectPlayer");
 		Assert.True(scene.gui.notEnoughCoinsTextIndicator.activeSelf);
 		Assert.Equal(1000, Play.Saved("TotalCoins"));
+		Assert.Equal(1, Play.Saved("PlayerSelected"));
 		Prefs.SetInt("TotalCoins", 70000);
 		scene.Tap("BuyPlayer_2");
 		Assert.Equal(10000, Play.Saved("TotalCoins"));
