@@ -366,7 +366,7 @@ public class Scene {
 		gui.Mission_2_P_Compltion_indicatior = Hidden(Text("Mission2Done", pause, -4.2f, 1.9f, "done"));
 		gui.Mission_3_P_Compltion_indicatior = Hidden(Text("Mission3Done", pause, -4.2f, 1.4f, "done"));
 		gui.Mission_NextReward_P_Text = Text("NextReward", pause, 2.5f, 2.4f);
-		gui.AllMissionCompletedAtPauseScreenGameObject = Shown("MissionPanel", pause, new Vector3(2.5f, 1.9f, 0));
+		gui.AllMissionCompletedAtPauseScreenGameObject = Hidden(Text("AllMissionsDone", pause, 2.5f, 1.9f, "all done"));
 
 		Transform setting = screens["Setting"];
 		gui.SoundOnButtonTextureGameobject = Button("Sound_OnButtion", setting, -1.5f, 0);
@@ -429,7 +429,7 @@ public class Scene {
 		gui.Mission_3_Compltion_indicatior = Hidden(Text("Mission3Done", mission, -4, 0.4f, "done"));
 		gui.Mission_NextReward_Text = Text("NextReward", mission, 2.5f, 2.2f);
 		gui.MissionSetNumberIndicatorText = Text("MissionSet", mission, 0, 2.2f);
-		gui.AllMissionCompletedGameObject = Shown("MissionPanel", mission, new Vector3(2.5f, -1, 0));
+		gui.AllMissionCompletedGameObject = Hidden(Text("AllMissionsDone", mission, 2.5f, -1, "all done"));
 		Button("GoHomeButton", mission, -3.5f, 2.2f);
 
 		Transform over = screens["GameOver"];
@@ -445,7 +445,7 @@ public class Scene {
 		Transform help = screens["Help"];
 		Button("BackButton", help, -3.5f, 2.2f);
 		helpHand = Shown("HelpHand", help, new Vector3(1, -1, 0)).AddComponent<HelpHand>();
-		helpHand._curve = Curve(help.position.x - 0.5f, help.position.x + 0.5f, 1);
+		helpHand._curve = Curve(-0.5f, 0.5f, 1);
 	}
 
 	/// <summary>Fourteen segments, 100 long from their position toward positive z, each ending in a

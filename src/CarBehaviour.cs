@@ -38,6 +38,7 @@ public class CarBehaviour : MonoBehaviour {
 	}
 	
 	void OnBecameVisible() {
+		CancelInvoke("setCarAtItsStartPosition");
 		myRigidbody.isKinematic = false;
 		enabled = true;
 	}

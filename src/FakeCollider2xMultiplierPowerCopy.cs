@@ -25,6 +25,7 @@ public class FakeCollider2xMultiplierPowerCopy : MonoBehaviour {
 	void OnBecameVisible() {
 		
 		enabled = true;
+		StopAllCoroutines();
 		StartCoroutine(WaitForSomeTimeForCollisionDetectionCheckWith2xMultiplierPower());
 	}
 	

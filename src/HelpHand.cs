@@ -17,7 +17,7 @@ public class HelpHand : MonoBehaviour {
 	void Update () {
 
 		tempPosition = transform.position;
-		tempPosition.x = _curve.Evaluate (Time.time);
+		tempPosition.x = _curve.Evaluate (Time.time) + startPosition.x;
 		transform.position = tempPosition;
 
 	}

@@ -31,6 +31,7 @@ public class ObjectBehaviour : MonoBehaviour {
 	}
 	void OnBecameVisible(){
 		enabled = true;
+		StopAllCoroutines ();
 		StartCoroutine (WaitForSomeTimeForUpdateMyNextPosition ());
 		StartCoroutine (WaitForSomeTimeForCollisionPosition ());
 	}

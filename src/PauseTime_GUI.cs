@@ -13,6 +13,7 @@ public class PauseTime_GUI : MonoBehaviour {
 	private bool isKeyBoardOpen;
 	private int combinationVariable;
 	private bool isCombinatioUnlocked;
+	private bool isMissionComplitionEffectGiven;
 	public GameObject BackDoorButton;
 
 
@@ -393,6 +394,7 @@ public class PauseTime_GUI : MonoBehaviour {
 
 			ScoreMultiplierTextAtPlayArea.text=string.Empty+intPrefsVal+"x";
 			PlayerMove_V_2.ScoreMultiplierVariable2x=intPrefsVal;
+			isMissionComplitionEffectGiven=false;
 
 			// Only sets up to 30 have missions. Above that, the else branch shows the all-complete
 			// message instead.
@@ -1285,8 +1287,8 @@ public class PauseTime_GUI : MonoBehaviour {
 
 			}else{
 				//at the end flash all mission complite green color text
-				AllMissionCompletedGameObject.SetActive(false);
-				AllMissionCompletedAtPauseScreenGameObject.SetActive(false);
+				AllMissionCompletedGameObject.SetActive(true);
+				AllMissionCompletedAtPauseScreenGameObject.SetActive(true);
 				Mission_NextReward_Text.text="<color=green>all Missions \n Complited!</color>";
 			}
 		}
@@ -2778,14 +2780,15 @@ public class PauseTime_GUI : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This raises the multiplier for the current run only when all three flags are 1. It writes
-	/// nothing, so the saved set number is unchanged here.
+	/// This raises the multiplier for the current run only when all three flags are 1, once a run.
+	/// It writes nothing, so the saved set number is unchanged here.
 	/// </summary>
 	public void MissionComplitionEffectAtPauseTime()
 	{
-		if (Prefs.GetInt("Mission_1_Completion",out intPrefsVal) && intPrefsVal==1
+		if (!isMissionComplitionEffectGiven && Prefs.GetInt("Mission_1_Completion",out intPrefsVal) && intPrefsVal==1
 		    && Prefs.GetInt("Mission_2_Completion",out intPrefsVal) && intPrefsVal==1
 		    && Prefs.GetInt("Mission_3_Completion",out intPrefsVal) && intPrefsVal==1) {
+			isMissionComplitionEffectGiven = true;
 			PlayerMove_V_2.ScoreMultiplierVariable2x++;
 			ScoreMultiplierTextAtPlayArea.text=string.Empty+PlayerMove_V_2.ScoreMultiplierVariable2x+"x";
 		}

@@ -478,6 +478,7 @@ public class PlayerMove_V_2 : MonoBehaviour {
 					mylan--;
 					cntr= 10;
 					_characterState =CharacterState.SlideLeft;
+					AudioSource.PlayClipAtPoint(Slid_Sweep, transform.position, 0.5f);
 				}
 				
 			} 
@@ -486,9 +487,9 @@ public class PlayerMove_V_2 : MonoBehaviour {
 					mylan ++;
 					cntr = 10;
 					_characterState =CharacterState.SlideRight;	
+					AudioSource.PlayClipAtPoint(Slid_Sweep, transform.position, 0.5f);
 				}
 			}
-			AudioSource.PlayClipAtPoint(Slid_Sweep, transform.position, 0.5f);
 			
 		}else if(!isFlyPowerOn){
 			if(changeDeltaXY.y >= 3 ){

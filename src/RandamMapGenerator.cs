@@ -290,75 +290,75 @@ public class RandamMapGenerator : MonoBehaviour
 			case 0:
 				//get length of current map coin list
 				leanthOfCurrentCoinList = Coin_List_map1.Count;
-				// CounterOfCoinsTobeActicvate and leanthOfCurrentCoinList are shared by all
-				// activation coroutines and are set here just before one starts.
+				// CounterOfCoinsTobeActicvate and leanthOfCurrentCoinList are set here and handed to
+				// the chain, which counts on its own copy, so a chain started later leaves it alone.
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap1());
+				StartCoroutine(CoinActivationOfmap1(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 1:
 				leanthOfCurrentCoinList = Coin_List_map2.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap2());
+				StartCoroutine(CoinActivationOfmap2(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 2:
 				leanthOfCurrentCoinList = Coin_List_map3.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap3());
+				StartCoroutine(CoinActivationOfmap3(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;	
 			case 3:
 				leanthOfCurrentCoinList = Coin_List_map4.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap4());
+				StartCoroutine(CoinActivationOfmap4(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;	
 			case 4:
 				leanthOfCurrentCoinList = Coin_List_map5.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap5());
+				StartCoroutine(CoinActivationOfmap5(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;	
 			case 5:
 				leanthOfCurrentCoinList = Coin_List_map6.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap6());
+				StartCoroutine(CoinActivationOfmap6(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 6:
 				leanthOfCurrentCoinList = Coin_List_map7.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap7());
+				StartCoroutine(CoinActivationOfmap7(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 7:
 				leanthOfCurrentCoinList = Coin_List_map8.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap8());
+				StartCoroutine(CoinActivationOfmap8(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 8:
 				leanthOfCurrentCoinList = Coin_List_map9.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap9());
+				StartCoroutine(CoinActivationOfmap9(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 9:
 				leanthOfCurrentCoinList = Coin_List_map10.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap10());
+				StartCoroutine(CoinActivationOfmap10(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 10:
 				leanthOfCurrentCoinList = Coin_List_map11.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap11());
+				StartCoroutine(CoinActivationOfmap11(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 11:
 				leanthOfCurrentCoinList = Coin_List_map12.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap12());
+				StartCoroutine(CoinActivationOfmap12(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 12:
 				leanthOfCurrentCoinList = Coin_List_map13.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap13());
+				StartCoroutine(CoinActivationOfmap13(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 			case 13:
 				leanthOfCurrentCoinList = Coin_List_map14.Count;
 				CounterOfCoinsTobeActicvate = 0;
-				StartCoroutine(CoinActivationOfmap14());
+				StartCoroutine(CoinActivationOfmap14(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 				break;
 		}
 	}
@@ -410,7 +410,7 @@ public class RandamMapGenerator : MonoBehaviour
 	/// Restores one coin every timeToReactivateCoins seconds by restarting itself until the counter
 	/// reaches leanthOfCurrentCoinList. An empty list returns after the first wait.
 	/// </summary>
-	IEnumerator CoinActivationOfmap1()
+	IEnumerator CoinActivationOfmap1(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -423,11 +423,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map1[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap1());
+			StartCoroutine(CoinActivationOfmap1(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 	
-	IEnumerator CoinActivationOfmap2()
+	IEnumerator CoinActivationOfmap2(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -439,12 +439,12 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map2[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap2());
+			StartCoroutine(CoinActivationOfmap2(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 	
 	
-	IEnumerator CoinActivationOfmap3()
+	IEnumerator CoinActivationOfmap3(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -456,12 +456,12 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map3[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap3());
+			StartCoroutine(CoinActivationOfmap3(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
 	
-	IEnumerator CoinActivationOfmap4()
+	IEnumerator CoinActivationOfmap4(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -473,12 +473,12 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map4[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap4());
+			StartCoroutine(CoinActivationOfmap4(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
 	
-	IEnumerator CoinActivationOfmap5()
+	IEnumerator CoinActivationOfmap5(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -490,11 +490,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map5[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap5());
+			StartCoroutine(CoinActivationOfmap5(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap6()
+	IEnumerator CoinActivationOfmap6(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -506,11 +506,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map6[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap6());
+			StartCoroutine(CoinActivationOfmap6(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap7()
+	IEnumerator CoinActivationOfmap7(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -522,11 +522,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map7[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap7());
+			StartCoroutine(CoinActivationOfmap7(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap8()
+	IEnumerator CoinActivationOfmap8(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -538,11 +538,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map8[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap8());
+			StartCoroutine(CoinActivationOfmap8(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap9()
+	IEnumerator CoinActivationOfmap9(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -554,11 +554,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map9[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap9());
+			StartCoroutine(CoinActivationOfmap9(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap10()
+	IEnumerator CoinActivationOfmap10(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -570,11 +570,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map10[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap10());
+			StartCoroutine(CoinActivationOfmap10(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap11()
+	IEnumerator CoinActivationOfmap11(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -586,11 +586,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map11[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap11());
+			StartCoroutine(CoinActivationOfmap11(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap12()
+	IEnumerator CoinActivationOfmap12(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -602,11 +602,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map12[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap12());
+			StartCoroutine(CoinActivationOfmap12(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap13()
+	IEnumerator CoinActivationOfmap13(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -618,11 +618,11 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map13[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap13());
+			StartCoroutine(CoinActivationOfmap13(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 
-	IEnumerator CoinActivationOfmap14()
+	IEnumerator CoinActivationOfmap14(int CounterOfCoinsTobeActicvate, int leanthOfCurrentCoinList)
 	{
 		yield return new WaitForSeconds(timeToReactivateCoins);
 		if(CounterOfCoinsTobeActicvate < leanthOfCurrentCoinList)
@@ -634,7 +634,7 @@ public class RandamMapGenerator : MonoBehaviour
 				Coin_List_map14[CounterOfCoinsTobeActicvate].SetActive(true);
 			}
 			CounterOfCoinsTobeActicvate ++;
-			StartCoroutine(CoinActivationOfmap14());
+			StartCoroutine(CoinActivationOfmap14(CounterOfCoinsTobeActicvate, leanthOfCurrentCoinList));
 		}
 	}
 	

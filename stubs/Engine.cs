@@ -144,6 +144,10 @@ namespace UnityEngine {
 			timers.RemoveAll(t => t.owner == owner && t.routine == null && (method == null || t.method == method));
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner) {
+			timers.RemoveAll(t => t.owner == owner && t.routine != null);
+		}
+
 		/// <summary>Runs the coroutine to its next yield, and waits for what it yields.</summary>
 		internal static void Step(MonoBehaviour owner, IEnumerator routine) {
 			try {

@@ -120,6 +120,7 @@ namespace UnityEngine {
 		public void StartCoroutine(IEnumerator routine) {
 			if (gameObject.activeInHierarchy) Engine.Step(this, routine);
 		}
+		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
 
 		internal void Call(string method, object argument = null) {
 			System.Reflection.MethodInfo info = Engine.Method(GetType(), method);

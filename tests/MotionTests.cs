@@ -53,7 +53,7 @@ public class MotionTests {
 		Assert.InRange(finger.position.y, -1.11f, -0.8f);
 
 		Transform hand = scene.helpHand.transform;
-		float x = hand.position.x;
+		float x = hand.position.x, start = x;
 		scene.Wait(0.5f);
 		Assert.Equal(x, hand.position.x);
 		scene.Tap("SettingButton");
@@ -62,7 +62,7 @@ public class MotionTests {
 		x = hand.position.x;
 		scene.Wait(0.25f);
 		Assert.NotEqual(x, hand.position.x);
-		Assert.InRange(hand.position.x, scene.gui.SecCameraAtHelpScreenPosition.position.x - 0.5f, scene.gui.SecCameraAtHelpScreenPosition.position.x + 0.5f);
+		Assert.InRange(hand.position.x, start - 0.5f, start + 0.5f);
 	}
 
 	[Fact]

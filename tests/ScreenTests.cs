@@ -42,7 +42,7 @@ public class ScreenTests {
 	}
 
 	[Fact]
-	public void AllThreeMissionsDoneAtPauseRaiseTheRunsMultiplierOnly() {
+	public void AllThreeMissionsDoneAtPauseRaiseTheRunsMultiplierOnlyOnceARun() {
 		Scene scene = Play.Run();
 		Prefs.SetInt("Mission_2_Completion", 1);
 		Prefs.SetInt("Mission_3_Completion", 1);
@@ -51,6 +51,18 @@ public class ScreenTests {
 		Assert.Equal(2, PlayerMove_V_2.ScoreMultiplierVariable2x);
 		Assert.Equal("2x", scene.gui.ScoreMultiplierTextAtPlayArea.text);
 		Assert.Equal(1, Play.Saved("CurrentScoreMultiplier"));
+		scene.Wait(0.7f);
+		scene.Tap("ResumeButton");
+		Play.Until(() => scene.gui.PauseButton.activeSelf, 5);
+		scene.Tap("PauseButton");
+		Assert.Equal(2, PlayerMove_V_2.ScoreMultiplierVariable2x);
+
+		scene.Wait(0.7f);
+		scene.Tap("GoHomeButton");
+		scene.Wait(1);
+		scene.Tap("TapToStartText");
+		scene.Tap("PauseButton");
+		Assert.Equal(2, PlayerMove_V_2.ScoreMultiplierVariable2x);
 	}
 
 	[Fact]

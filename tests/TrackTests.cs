@@ -23,6 +23,8 @@ public class TrackTests {
 		Assert.Equal(5.3f, PlayerMove_V_2.speed, 3);
 		Assert.Equal(1.01f, scene.player.PlayeFootAudioSource.pitch, 3);
 
+		// The next map end is passed while the passed map's coins are still coming back.
+		scene.Runner().position = new Vector3(Scene.MiddleLane, scene.Runner().position.y, -98.8f);
 		scene.Wait(1);
 		Assert.All(passedCoins, coin => Assert.True(coin.activeSelf));
 		Play.Until(() => scene.Runner().position.z < -100);
