@@ -79,7 +79,7 @@ namespace UnityEngine {
 			foreach (Component c in o.components.ToArray()) {
 				MonoBehaviour script = c as MonoBehaviour;
 				if (script == null) continue;
-				if (!o.activeInHierarchy) timers.RemoveAll(t => t.owner == script && t.routine != null);
+				if (!o.activeInHierarchy) StopCoroutines(script);
 				else if (loaded && !script.awoken) Awaken(script);
 				else if (loaded && script.enabled) script.Call("OnEnable");
 			}
