@@ -12,6 +12,6 @@ public class CameraLookAtPlayer : MonoBehaviour {
 	/// Re-aims at the player every frame, so playerPosition must be assigned.
 	/// </summary>
 	void Update () {
-		this.transform.LookAt(new Vector3(playerPosition.position.x, playerPosition.position.y, playerPosition.position.z));
+		this.transform.LookAt(playerPosition.position);
 	}
 }

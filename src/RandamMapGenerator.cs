@@ -7,7 +7,6 @@ public class RandamMapGenerator : MonoBehaviour
 	public int RandValue;
 	public int FinalRendonValueGenerated; 
 	public int lastGeneratedValue;
-	Vector3 tempTrasform;
 	int randomValueAtStartOfLevel;
 
 
@@ -170,11 +169,7 @@ public class RandamMapGenerator : MonoBehaviour
 		// for the first generated map.
 		for (int i = 0; i < myCurrentMapListNumbers.Count; i++)
 		{
-			tempTrasform = myListOfMaps[myCurrentMapListNumbers[i]].transform.position;
-			// Only the Z position is kept from the layout; the position read on the previous line
-			// is replaced.
-			tempTrasform = new Vector3(0, 0, CurrentZPositionToActivateMap);
-			myListOfMaps[myCurrentMapListNumbers[i]].transform.position = tempTrasform;
+			myListOfMaps[myCurrentMapListNumbers[i]].transform.position = new Vector3(0, 0, CurrentZPositionToActivateMap);
 			CurrentZPositionToActivateMap -= 100;
 		}
 		// Coin positions are recorded only after the maps have moved, so they match where the
