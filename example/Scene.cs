@@ -201,8 +201,7 @@ public class Scene {
 		menuCamera.farClipPlane = 7;
 		menuCamera.depth = 1;
 
-		GameObject guiObject = new GameObject("GUI");
-		gui = guiObject.AddComponent<PauseTime_GUI>();
+		gui = new GameObject("GUI").AddComponent<PauseTime_GUI>();
 		TapToStart tapToStart = new GameObject("TapToStart").AddComponent<TapToStart>();
 
 		BuildScreens(coinTrigger);
@@ -261,8 +260,7 @@ public class Scene {
 		specialObjects.KeyObject = key;
 		allPowers.Add(key);
 
-		GameObject generator = new GameObject("MapGenerator");
-		mapGenerator = generator.AddComponent<RandamMapGenerator>();
+		mapGenerator = new GameObject("MapGenerator").AddComponent<RandamMapGenerator>();
 		List<MonoBehaviour> allScripts = new List<MonoBehaviour> { gui, mapGenerator };
 		BuildMaps(runner, foot, allScripts, allPowers);
 		allScripts.Add(powers);
@@ -292,7 +290,6 @@ public class Scene {
 		gui.SecCameraAtMissionScreenPosition = cameraAt["Mission"];
 		gui.SecCameraAtHelpScreenPosition = cameraAt["Help"];
 
-		Animation bullAnimation = bull.GetComponent<Animation>();
 		player.PauseButton = gui.PauseButton;
 		player.GameOverPlayerPosition = figure.transform;
 		player.PlayerAniMationScript = gameOverAnimation;
@@ -305,7 +302,7 @@ public class Scene {
 		player.Slid_Sweep = Sound("slide");
 		player.JumpClip = Sound("jump");
 		player.CoinAudio = Sound("coin");
-		player.bull = bullAnimation;
+		player.bull = bull.GetComponent<Animation>();
 		player.BBScript = bullScript;
 		player.BullRunningAnimationScript = bullScript;
 		player.BullKill = Clip("bull_kill");

@@ -33,7 +33,7 @@ public class MotionTests {
 		Scene scene = Play.Run();
 		Transform hook = scene.crane.transform;
 		hook.position = new Vector3(2.2f, 3, scene.Runner().position.z - 60);
-		scene.Wait(0.02f);
+		scene.Wait(Engine.FrameTime);
 		float angle = hook.eulerAngles.z;
 		scene.Wait(0.5f);
 		Assert.Equal(angle, hook.eulerAngles.z);

@@ -22,7 +22,6 @@ public class PowerTests {
 		Play.Until(() => PlayerMove_V_2.scoreOfRun != score);
 		Assert.Equal(score + 2 * PlayerMove_V_2.speedCasted, PlayerMove_V_2.scoreOfRun);
 
-		float on = Time.time;
 		Ahead(scene, scene.powers.Power2xMultiplierObjectCOPY, 8);
 		Play.Until(() => PlayerMove_V_2.ScoreMultiplier_Collected_Counter == 2, 5);
 		Assert.Equal(2, PlayerMove_V_2.ScoreMultiplierVariable2x);

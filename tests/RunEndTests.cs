@@ -7,13 +7,12 @@ public class RunEndTests {
 	[Fact]
 	public void CrashingIntoABlockEndsTheRunOnTheGameOverScreen() {
 		Scene scene = Play.Run();
-		Vector3 camera = scene.mainCamera.transform.position;
 		scene.Swipe("right");
 		Play.Until(() => PlayerMove_V_2.isDead, 20);
 		float died = Time.time;
 		Assert.False(scene.gui.PauseButton.activeSelf);
 		Assert.Equal(scene.Runner().position.z + 0.5f, scene.player.bullObj.position.z, 3);
-		camera = scene.mainCamera.transform.position;
+		Vector3 camera = scene.mainCamera.transform.position;
 		scene.Wait(0.1f);
 		Assert.NotEqual(camera.x, scene.mainCamera.transform.position.x);
 		Assert.Equal(1, PauseTime_GUI.CurrentScreenNumber);
