@@ -105,13 +105,13 @@ public class PlayerMove_V_2 : MonoBehaviour {
 	private float speedTomove = 0;
 	private float savePosx ;
 	private int cntr;
-	private Vector3 temp ;
-	private Vector2 screenResolution ;
+	private Vector3 lanePosition ;
+	private Vector2 screenSizeReciprocal ;
 	private float lerpMoving = 1;
-	private int RandomNumGenerator;
+	private int randomClipNumber;
 	public static int scoreOfRun =0;
-	private Vector3 temp1;
-	private Vector3 temp2;
+	private Vector3 slideLeftPosition;
+	private Vector3 slideRightPosition;
 	public GameObject cam;
 	public GameObject SecondaryCam;
 	public Transform SecCameraAtGameOverScreenPosition;
@@ -201,8 +201,8 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		
 		// Reciprocals of the screen size turn pixel deltas into screen fractions, so swipe
 		// direction compares alike on any aspect ratio.
-		screenResolution.x = 1f / Screen.width;
-		screenResolution.y = 1f / Screen.height;
+		screenSizeReciprocal.x = 1f / Screen.width;
+		screenSizeReciprocal.y = 1f / Screen.height;
 		
 		// Random.Range with ints excludes the max, so this picks 1 or 2, one of the two bull kill
 		// clips.
@@ -307,19 +307,19 @@ public class PlayerMove_V_2 : MonoBehaviour {
 					// Lane 0 is the middle; -1 and 1 are the two side lanes, with x values
 					// matching the slide direction in FixedUpdate.
 					if( mylan ==0 ){
-						temp = transform.position;
-						temp.x = -.02219102f;
-						transform.position = temp;
+						lanePosition = transform.position;
+						lanePosition.x = -.02219102f;
+						transform.position = lanePosition;
 					}
 					else if( mylan == -1 ){
-						temp = transform.position;
-						temp.x = 0.827809f;
-						transform.position = temp;
+						lanePosition = transform.position;
+						lanePosition.x = 0.827809f;
+						transform.position = lanePosition;
 					}
 					else if( mylan == 1 ){
-						temp = transform.position;
-						temp.x = -0.872191f; 
-						transform.position = temp;
+						lanePosition = transform.position;
+						lanePosition.x = -0.872191f; 
+						transform.position = lanePosition;
 					}
 				}
 			}
@@ -344,9 +344,9 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		// A slide moves 0.085 per physics step for 10 steps (cntr), 0.85 in total, which is the
 		// gap between adjacent lane x values.
 		if(_characterState ==  CharacterState.SlideLeft){
-			temp1 = transform.position;
-			temp1.x+=.085f;
-			transform.position = temp1;
+			slideLeftPosition = transform.position;
+			slideLeftPosition.x+=.085f;
+			transform.position = slideLeftPosition;
 			cntr--;
 			if(cntr== 0){
 				
@@ -356,9 +356,9 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		
 		
 		if(_characterState ==  CharacterState.SlideRight ){
-			temp2 = transform.position;
-			temp2.x-=.085f;
-			transform.position = temp2;
+			slideRightPosition = transform.position;
+			slideRightPosition.x-=.085f;
+			transform.position = slideRightPosition;
 			
 			
 			
@@ -386,14 +386,14 @@ public class PlayerMove_V_2 : MonoBehaviour {
 			
 			
 			
-			if(RandomNumGenerator == 1){
+			if(randomClipNumber == 1){
 				animation.CrossFade(jumpAnimation.name );
 				
 			}
-			else if(RandomNumGenerator == 2){
+			else if(randomClipNumber == 2){
 				animation.CrossFade(jumpAnimation_2.name );
 				
-			}else if(RandomNumGenerator == 3){
+			}else if(randomClipNumber == 3){
 				animation.CrossFade(jumpAnimation_3.name );
 				
 			}
@@ -418,9 +418,9 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		
 		if(_characterState == CharacterState.Sweep ){
 			
-			if(RandomNumGenerator == 1)
+			if(randomClipNumber == 1)
 				animation.CrossFade(sweepAnimation.name);
-			else if(RandomNumGenerator == 2)
+			else if(randomClipNumber == 2)
 				animation.CrossFade(sweepAnimation_2.name);
 			
 			PlayeFootAudioSource.mute = true;
@@ -462,8 +462,8 @@ public class PlayerMove_V_2 : MonoBehaviour {
 		
 		changeDeltaXYForUp_Down = changeDeltaXY;
 		
-		changeDeltaXYForUp_Down.x *= screenResolution.x;
-		changeDeltaXYForUp_Down.y *= screenResolution.y;
+		changeDeltaXYForUp_Down.x *= screenSizeReciprocal.x;
+		changeDeltaXYForUp_Down.y *= screenSizeReciprocal.y;
 		
 		upXYCordinates = Vector2.zero;
 		downXYCordinates = Vector2.zero;
@@ -497,7 +497,7 @@ public class PlayerMove_V_2 : MonoBehaviour {
 				{
 					
 					// Picks 1 or 2, matching the two sweep clips.
-					RandomNumGenerator=Random.Range(1,3);
+					randomClipNumber=Random.Range(1,3);
 					
 					// Shrinks the collider to zero height for the sweep; the coroutine below
 					// restores centre 0.2 and height 0.45 after 0.55 s.
@@ -539,7 +539,7 @@ public class PlayerMove_V_2 : MonoBehaviour {
 			
 			else if(changeDeltaXY.y <= -3   && _characterState != CharacterState.Jump && controller.isGrounded){
 				// Picks 1 to 3, matching the three jump clips.
-				RandomNumGenerator=Random.Range(1,4);
+				randomClipNumber=Random.Range(1,4);
 				moveDirection.y  = jumpSpeed ;
 				_characterState =CharacterState.Jump;
 				AudioSource.PlayClipAtPoint(JumpClip, transform.position, 0.5f);
