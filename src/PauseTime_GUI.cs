@@ -17,7 +17,7 @@ public class PauseTime_GUI : MonoBehaviour {
 	public GameObject BackDoorButton;
 
 
-	private Color tempButtonMaincolor;
+	private Color pressColor;
 
 	public GameObject backButtonAtSettingScreen;
 	public AudioSource PlayeFootAudioSource;
@@ -150,10 +150,10 @@ public class PauseTime_GUI : MonoBehaviour {
 		}
 		// This is the pressed-button tint (53/255 ≈ 0.21 grey, fully opaque) applied on mouse-down
 		// in Update.
-		tempButtonMaincolor.r = 53f / 255f;
-		tempButtonMaincolor.g = 53f / 255f;
-		tempButtonMaincolor.b = 53f / 255f;
-		tempButtonMaincolor.a = 1;
+		pressColor.r = 53f / 255f;
+		pressColor.g = 53f / 255f;
+		pressColor.b = 53f / 255f;
+		pressColor.a = 1;
 	}
 	void MakeOnGuiAfterSomeMoments()
 	{
@@ -1502,28 +1502,28 @@ public class PauseTime_GUI : MonoBehaviour {
 	void Update () {
 		if (isPausedCounterStart) {
 			// Time.deltaTime is scaled, and the timeScale is 0.00001 while paused, so multiplying
-			// by 100000 turns it back into roughly real seconds. CustomSecs starts at 4, so the
+			// by 100000 turns it back into roughly real seconds. countdownSeconds starts at 4, so the
 			// text shows 3 and 2, then "GO!" once it is 1 or less, and play resumes when it
 			// reaches 0.
-			CustomSecs-=Time.deltaTime*100000;
-			if(CustomSecs<=0)
+			countdownSeconds-=Time.deltaTime*100000;
+			if(countdownSeconds<=0)
 			{
 				// Reset to 4 so the next resume counts down from the start again. The countdown
 				// only runs while isPausedCounterStart is true, so clearing it here stops further
 				// ticks.
-				CustomSecs=4;
+				countdownSeconds=4;
 				isPausedCounterStart=false;
 				PauseButton.SetActive(true);
 				textOfSecondsGameObject.SetActive(false);
 				Time.timeScale = 1;
 				PlayeFootAudioSource.mute=false;
 			}
-			else if(CustomSecs<=1)
+			else if(countdownSeconds<=1)
 			{
 				textOfSecondsText.text="GO!";
 			}
 			else{
-				textOfSecondsText.text=string.Empty+(int)CustomSecs;
+				textOfSecondsText.text=string.Empty+(int)countdownSeconds;
 			}
 
 
@@ -1544,10 +1544,10 @@ public class PauseTime_GUI : MonoBehaviour {
 					else if(CurrentScreenNumber==3){
 						if(hit.collider.name=="Sound_OnButtion")
 						{
-							hit.collider.renderer.material.color=tempButtonMaincolor;
+							hit.collider.renderer.material.color=pressColor;
 						}
 					}else{
-						hit.collider.renderer.material.color=tempButtonMaincolor;
+						hit.collider.renderer.material.color=pressColor;
 					}
 				}
 
@@ -1972,7 +1972,7 @@ public class PauseTime_GUI : MonoBehaviour {
 							case 2:
 							if(MouseClickObjectName=="ResumeButton")
 							{
-					// The countdown starts at 4 in CustomSecs, and sceCounter only seeds the first
+					// The countdown starts at 4 in countdownSeconds, and sceCounter only seeds the first
 					// displayed "3".
 					isPausedCounterStart=true;
 								cam.transform.position=SecCameraAtGamePlayScreenPosition.position;
@@ -2887,7 +2887,7 @@ public class PauseTime_GUI : MonoBehaviour {
 	/// <summary>
 	/// This matches the reset value in Update, so the first countdown shows 3, 2, GO.
 	/// </summary>
-	private float CustomSecs = 4;
+	private float countdownSeconds = 4;
 	public bool isGameOver;
 
 

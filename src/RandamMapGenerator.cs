@@ -379,21 +379,21 @@ public class RandamMapGenerator : MonoBehaviour
 	/// </summary>
 	bool checkAllValue()
 	{
-		bool flag = false;
+		bool isExcluded = false;
 		for (int i = 0 ; i < myCurrentMapListNumbers.Count ; i++)
 		{
 			if(RandValue == myCurrentMapListNumbers[i])
 			{
-				flag = true;
+				isExcluded = true;
 			}	
 		}
 		// lastGeneratedValue is normally also myCurrentMapListNumbers[2] by the time this runs, so
 		// this check matters mainly when the list and the field differ, such as right after Start.
 		if (RandValue ==  lastGeneratedValue)
 		{
-			flag = true;
+			isExcluded = true;
 		}
-		if (flag)
+		if (isExcluded)
 		{
 			return true;
 		}
