@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 18: what moves in the scene besides the runner, and the buttons under the pointer.</summary>
+/// <summary>What moves in the scene besides the runner, and the buttons under the pointer.</summary>
 public class MotionTests {
 	[Fact]
 	public void TheCameraAndTheShadowFollowTheRunner() {

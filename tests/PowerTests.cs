@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 6: the 2x pickups, the special power pickups and the key.</summary>
+/// <summary>The 2x pickups, the special power pickups and the key.</summary>
 public class PowerTests {
 	/// <summary>Puts the pickup that far ahead of the runner in the lane.</summary>
 	static void Ahead(Scene scene, GameObject pickup, float distance, float lane = Scene.MiddleLane) {

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 7 and 8: obstacles, death and the run's results.</summary>
+/// <summary>Obstacles, death and the run's results.</summary>
 public class RunEndTests {
 	[Fact]
 	public void CrashingIntoABlockEndsTheRunOnTheGameOverScreen() {

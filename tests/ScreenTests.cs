@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 9 to 17: pause, settings, characters, shop, missions, game over, store pop-ups, the
+/// <summary>Pause, settings, characters, shop, missions, game over, store pop-ups, the
 /// hidden combination and the back key.</summary>
 public class ScreenTests {
 	static void TakeMagnet(Scene scene) {

@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 and 2: the first start, the main screen, and starting a run.</summary>
+/// <summary>The first start, the main screen, and starting a run.</summary>
 public class StartTests {
 	[Fact]
 	public void FirstStartWritesTheDefaultsOnceAndShowsTheMainScreen() {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 3: swipes change lane, jump and sweep, each counted for its lane.</summary>
+/// <summary>Swipes change lane, jump and sweep, each counted for its lane.</summary>
 public class SwipeTests {
 	static Scene Started() {
 		Scene scene = Play.Start();

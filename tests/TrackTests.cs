@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 4 and 5: the endless track, and the coins on it.</summary>
+/// <summary>The endless track, and the coins on it.</summary>
 public class TrackTests {
 	[Fact]
 	public void EachMapEndLaysTheNextMapAheadSpeedsUpAndBringsItsCoinsBack() {
