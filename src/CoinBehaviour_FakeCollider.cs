@@ -7,7 +7,7 @@ using UnityEngine;
 public class CoinBehaviour_FakeCollider : MonoBehaviour {
 	
 	float startTime;
-	float randomCoRoutineTime;
+	float randomCheckInterval;
 	
 	float minDistanceofCollision;
 	float OverlapOfMegnetRange;
@@ -57,7 +57,7 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 		}
 		
 		myTransformPosition = this.gameObject.transform;
-		randomCoRoutineTime = 0.0f;
+		randomCheckInterval = 0.0f;
 		
 		minDistanceofCollision = 0.5f;
 		OverlapOfMegnetRange = 2.5f;
@@ -69,8 +69,8 @@ public class CoinBehaviour_FakeCollider : MonoBehaviour {
 			enabled = true;
 			// After a three-second delay, the coin polls at a random interval of 0.04 to 0.05
 			// seconds.
-			randomCoRoutineTime = Random.Range(0.04f ,0.05f); 
-			InvokeRepeating("WaitForSomeTimeForCollisionDetectionCheck",3.00f,randomCoRoutineTime);
+			randomCheckInterval = Random.Range(0.04f ,0.05f); 
+			InvokeRepeating("WaitForSomeTimeForCollisionDetectionCheck",3.00f,randomCheckInterval);
 	}
 	
 	void OnBecameInvisible() {

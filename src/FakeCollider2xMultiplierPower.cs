@@ -54,14 +54,14 @@ public class FakeCollider2xMultiplierPower : MonoBehaviour {
 	/// <summary>
 	/// A box test: true when every axis is within 0.6 of the player, checked one axis at a time.
 	/// </summary>
-	bool distanceCheck(Vector3 coinTransform,Vector3 PlayerTransform) {
-		differenceDelta.x =   Mathf.Abs(coinTransform.x - PlayerTransform.x);
+	bool distanceCheck(Vector3 PropTransform,Vector3 PlayerTransform) {
+		differenceDelta.x =   Mathf.Abs(PropTransform.x - PlayerTransform.x);
 		if(differenceDelta.x > minDistanceofCollision) { return false;}
 		
-		differenceDelta.y =   Mathf.Abs(coinTransform.y - PlayerTransform.y);
+		differenceDelta.y =   Mathf.Abs(PropTransform.y - PlayerTransform.y);
 		if(differenceDelta.y > minDistanceofCollision) { return false;}
 		
-		differenceDelta.z =   Mathf.Abs(coinTransform.z - PlayerTransform.z);
+		differenceDelta.z =   Mathf.Abs(PropTransform.z - PlayerTransform.z);
 		if(differenceDelta.z > minDistanceofCollision) { return false;}
 		
 		return true;
